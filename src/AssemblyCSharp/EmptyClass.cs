@@ -1,0 +1,11 @@
+using UnityEngine;
+namespace AssemblyCSharp
+{
+	/// <summary>
+	/// Has no members.
+	/// </summary>
+	public class EmptyClass
+	{
+
+	}
+}

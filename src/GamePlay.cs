@@ -394,7 +394,9 @@ public class GamePlay : MonoBehaviour
             dataCurrent.Clear();
             foreach (ItemIndex item in levelData[levelValue].point)
             {
-                dataCurrent.Add(item);
+                // A tile listed twice can be touched only once, so it is wanted once.
+                if (!dataCurrent.Contains(item))
+                    dataCurrent.Add(item);
             }
             StartCoroutine(Run.Sequence(new DelayTime(0.2f + 0.1f * wait), new Function(ShowFirstToHide)));
 
@@ -417,8 +419,8 @@ public class GamePlay : MonoBehaviour
     }
 
     /// <summary>
-    /// COLOR mode levels. The four answer tiles at row 4, columns 0, 2, 5 and 7 are cleared and the
-    /// colour pool is emptied before the next pattern.
+    /// COLOR mode levels. The four answer tiles at row 4, columns 0, 2, 5 and 7 and the previous
+    /// pattern are cleared and the colour pool is emptied before the next pattern.
     /// </summary>
     private void LevelUp2()
     {
@@ -443,6 +445,8 @@ public class GamePlay : MonoBehaviour
                 listBoardItem[4, 2].WaitToHide(.1f);
                 listBoardItem[4, 5].WaitToHide(.1f);
                 listBoardItem[4, 7].WaitToHide(.1f);
+                // The previous pattern's colour labels go too, or a reused tile shows its old colour.
+                ShowItem(levelDete[levelValue - 1].point, BoardItem.ShowType.REMOVE);
                 HideHowToColor();
                 wait = levelData[levelValue - 1].point.Length;
             }

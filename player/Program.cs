@@ -26,6 +26,18 @@ namespace Player
         /// <summary>Runs one command: tap NAME, touch X,Y [X,Y ...], key NAME, wait SECONDS or show.</summary>
         public void Run(string line)
         {
+            try
+            {
+                Execute(line);
+            }
+            catch (FormatException)
+            {
+                Console.WriteLine("unknown command: " + line.Trim());
+            }
+        }
+
+        void Execute(string line)
+        {
             string[] words = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
             if (words.Length == 0 || words[0].StartsWith("#")) return;
             switch (words[0])
@@ -36,8 +48,9 @@ namespace Player
                 case "touch" when words.Length > 1:
                     Touch(words.Skip(1).Select(Point).ToArray());
                     break;
-                case "key" when words.Length == 2 && Enum.TryParse(words[1], out KeyCode key):
-                    Frame(key: key);
+                case "key" when words.Length == 2:
+                    // A key that the game does not name still counts as a key press.
+                    Frame(key: Enum.TryParse(words[1], out KeyCode key) ? key : KeyCode.None);
                     break;
                 case "wait" when words.Length == 2:
                     int frames = (int)Math.Round(double.Parse(words[1], CultureInfo.InvariantCulture) * 60);

@@ -11,13 +11,12 @@ namespace Player
     {
         Vector3 pointer;
 
-        /// <summary>Loads the prefs file and scene 0, and runs the first frame.</summary>
+        /// <summary>Loads the prefs file and scene 0.</summary>
         public ConsolePlayer()
         {
             Engine.LoadPrefs();
             Engine.RegisterScene(0, Scene.Build);
             Engine.LoadScene(0);
-            Engine.Frame(pointer);
         }
 
         /// <summary>True once the game has quit.</summary>

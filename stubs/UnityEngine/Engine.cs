@@ -35,7 +35,8 @@ namespace UnityEngine
         public static void LoadPrefs() => PlayerPrefs.Load();
 
         /// <summary>Unloads the scene (OnDisable for all), runs the builder with no messages sent, then
-        /// sends Awake and OnEnable to every object active in the hierarchy.</summary>
+        /// sends Awake and OnEnable to every object active in the hierarchy, then Start, so that what
+        /// is shown after a load is the started scene.</summary>
         public static void LoadScene(int index)
         {
             foreach (GameObject o in objects.ToArray()) o.Disable();
@@ -55,6 +56,7 @@ namespace UnityEngine
             {
                 if (o.activeInHierarchy) o.Enable();
             }
+            foreach (Component c in LiveComponents()) StartOnce(c);
         }
 
         internal static void RequestScene(int index) => sceneToLoad = index;

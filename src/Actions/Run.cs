@@ -45,7 +45,7 @@ public static IEnumerator Sequence (params BaseFunc.BaseAction [] act1) {
         while(!act.IsDone()) {
             act.Step ();
             if(act.IsDone() && i + 1 < act1.Length) {
-                act = act1 [i + 1];
+                act = act1 [++i];
                 act.Step ();
             }
             yield return null;
@@ -80,7 +80,7 @@ public static IEnumerator Repeat (int num,params BaseFunc.BaseAction [] acList) 
                 while(!act.IsDone()) {
                     act.Step ();
                     if(act.IsDone() && i + 1 < acQue.Length) {
-                        act = acQue [i + 1];
+                        act = acQue [++i];
                         act.Step ();
                     }
                     yield return null;
@@ -114,7 +114,7 @@ public static IEnumerator RepeatForever (params BaseFunc.BaseAction [] acList) {
                 while(!act.IsDone()) {
                     act.Step ();
                     if(act.IsDone() && i + 1 < acQue.Length) {
-                        act = acQue [i + 1];
+                        act = acQue [++i];
                         act.Step ();
                     }
                     yield return null;

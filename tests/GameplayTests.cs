@@ -34,6 +34,10 @@ public class GameplayTests
         return screen;
     }
 
+    /// <summary>The cells labelled 1 to count, in that order.</summary>
+    static List<string> NumberedCells(string screen, int count) =>
+        Enumerable.Range(1, count).Select(n => LabelCells(screen, n.ToString()).Single()).ToList();
+
     static List<string> LabelCells(string screen, string text) =>
         Regex.Matches(screen, "label (\\d,\\d) \"" + Regex.Escape(text) + "\"").Select(m => m.Groups[1].Value).ToList();
 
@@ -84,11 +88,11 @@ public class GameplayTests
         using var session = new PlayerSession();
         session.Run("tap btnNumber");
         string screen = WaitForPattern(session);
-        List<string> inOrder = Enumerable.Range(1, 3).Select(n => LabelCells(screen, n.ToString()).Single()).ToList();
+        List<string> inOrder = NumberedCells(screen, 3);
         Assert.Equal("2", Level(session.Run("wait 1.6", Stroke(inOrder), "show")));
 
         screen = WaitForPattern(session);
-        List<string> next = Enumerable.Range(1, 4).Select(n => LabelCells(screen, n.ToString()).Single()).ToList();
+        List<string> next = NumberedCells(screen, 4);
         screen = session.Run("wait 1.6", Stroke(new[] { next[0], next[2], next[1], next[3] }), "show");
         Assert.Contains("MenuGameOver", PlayerSession.UI(screen));
     }
@@ -99,7 +103,7 @@ public class GameplayTests
         using var session = new PlayerSession();
         session.Run("tap btnNumber");
         string screen = WaitForPattern(session);
-        List<string> inOrder = Enumerable.Range(1, 3).Select(n => LabelCells(screen, n.ToString()).Single()).ToList();
+        List<string> inOrder = NumberedCells(screen, 3);
         screen = session.Run("wait 1.6", Stroke(new[] { inOrder[0], inOrder[1], inOrder[0], inOrder[2] }), "show");
         Assert.Contains("MenuGameOver", PlayerSession.UI(screen));
         Assert.Equal(new[] { inOrder[0] }, PlayerSession.Cells(screen, "W"));

@@ -41,9 +41,12 @@ public class UMathsRan
 
         public static int Num(int min, int max, params int[] except) {
                 int num;
+                // When every value is excepted, the first draw is returned, as with one value.
+                bool free = false;
+                for (int v = min; v <= max && !free; v++) free = !InList(except, v);
                 do {
                         num = Random.Range(min, max + 1);
-                } while (min < max && InList(except, num));
+                } while (free && InList(except, num));
                 return num;
         }
 
@@ -52,9 +55,11 @@ public class UMathsRan
                 minIdx = Mathf.Clamp (minIdx,0,list.Count - 1);
                 maxIdx = Mathf.Clamp (maxIdx,0,list.Count - 1);
                 int num;
+                bool free = false;
+                for (int i = minIdx; i <= maxIdx && !free; i++) free = list[i] != exceptValue;
                 do {
                         num = Random.Range(minIdx, maxIdx + 1);
-                } while (minIdx < maxIdx && list[num] == exceptValue);
+                } while (free && list[num] == exceptValue);
                 return list[num];
         }
 

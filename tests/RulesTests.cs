@@ -421,6 +421,7 @@ public class MathsTests
     public void NumWithExceptNeverReturnsAnExceptedValue()
     {
         Assert.All(Draws(() => UMathsRan.Num(0, 4, 0, 2, 4)), n => Assert.True(n == 1 || n == 3, n.ToString()));
+        Assert.True(System.Threading.Tasks.Task.Run(() => UMathsRan.Num(0, 1, 0, 1)).Wait(2000), "every value excepted");
     }
 
     [Fact]
@@ -429,6 +430,7 @@ public class MathsTests
         var list = new List<int> { 7, 8, 9 };
         var seen = Draws(() => UMathsRan.NumInList(-5, 10, list, 8));
         Assert.Equal(new[] { 7, 9 }, seen.Distinct().OrderBy(n => n));
+        Assert.True(System.Threading.Tasks.Task.Run(() => UMathsRan.NumInList(0, 1, new List<int> { 8, 8 }, 8)).Wait(2000), "every value excepted");
     }
 
     [Fact]

@@ -9,10 +9,12 @@ using System.Collections.Generic;
 public class About : MonoBehaviour {
 
 		public Text aboutText;
+		// The text's resting place, taken once: a slide cut short by a key leaves the text low.
+		Vector3 restPos;
 
 		// Use this for initialization
 		void Start () {
-
+				restPos = aboutText.transform.position;
 
 		}
 		// Update is called once per frame
@@ -41,7 +43,7 @@ public class About : MonoBehaviour {
 		IEnumerator ShowAnimate() {
 				float t = 0.5f;
 				yield return new WaitForSeconds (t);
-				Vector3 aboutPos = aboutText.transform.position;
+				Vector3 aboutPos = restPos;
 				// Drop the text 100 units below the saved position; MoveTo then slides it back up
 				// over the same 0.5 seconds.
 				aboutText.transform.position += Vector3.down * 100.0f;

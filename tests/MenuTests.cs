@@ -90,10 +90,19 @@ public class MenuTests
 
         string about = session.Run("tap btnAbout", "wait 1.2", "show");
         Assert.Contains("aboutText \"A product from", about);
+        string rest = AboutTextPosition(session);
         Assert.DoesNotContain("About", PlayerSession.UI(session.Run("key Space", "show")));
+        // A key during the slide hides the panel with the text still low; the next show slides it
+        // back to the same place.
+        session.Run("tap btnAbout", "wait 0.7", "key Space", "tap btnAbout", "wait 1.2");
+        Assert.Equal(rest, AboutTextPosition(session));
+        session.Run("key Space");
         Assert.DoesNotContain("About", PlayerSession.UI(session.Run("tap btnAbout", "tap btnRate", "show")));
 
         session.Run("key Escape");
         Assert.True(session.Stopped);
     }
+
+    static string AboutTextPosition(PlayerSession session) =>
+        ((dynamic)session.CallStatic("Stubs", "UnityEngine.GameObject", "Find", "aboutText")).transform.position.ToString();
 }

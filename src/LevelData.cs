@@ -429,15 +429,15 @@ public class LevelData
         },
         // Level 6
         new Level[] {
-            new Level (new ItemIndex[] { new ItemIndex(4, 5), new ItemIndex(2, 3), new ItemIndex(5, 7), new ItemIndex(6, 0), new ItemIndex(2, 4), new ItemIndex(4, 6), new ItemIndex(5, 7) })
+            new Level (new ItemIndex[] { new ItemIndex(4, 5), new ItemIndex(2, 3), new ItemIndex(5, 7), new ItemIndex(6, 0), new ItemIndex(2, 4), new ItemIndex(4, 6), new ItemIndex(7, 5) })
         },
         // Level 7
         new Level[] {
-            new Level (new ItemIndex[] { new ItemIndex(2, 6), new ItemIndex(2, 4), new ItemIndex(1, 7), new ItemIndex(2, 4), new ItemIndex(3, 5), new ItemIndex(1, 3), new ItemIndex(5, 2) })
+            new Level (new ItemIndex[] { new ItemIndex(2, 6), new ItemIndex(2, 4), new ItemIndex(1, 7), new ItemIndex(6, 1), new ItemIndex(3, 5), new ItemIndex(1, 3), new ItemIndex(5, 2) })
         },
         // Level 8
         new Level[] {
-            new Level (new ItemIndex[] { new ItemIndex(1, 5), new ItemIndex(2, 3), new ItemIndex(5, 3), new ItemIndex(1, 6), new ItemIndex(2, 0), new ItemIndex(4, 5), new ItemIndex(1, 6), new ItemIndex(1, 6) })
+            new Level (new ItemIndex[] { new ItemIndex(1, 5), new ItemIndex(2, 3), new ItemIndex(5, 3), new ItemIndex(1, 6), new ItemIndex(2, 0), new ItemIndex(4, 5), new ItemIndex(6, 6), new ItemIndex(7, 4) })
         },
         // Level 9
         new Level[] {
@@ -461,11 +461,11 @@ public class LevelData
         },
         // Level 14
         new Level[] {
-            new Level (new ItemIndex[] { new ItemIndex(5, 7), new ItemIndex(2, 3), new ItemIndex(1, 2), new ItemIndex(3, 6), new ItemIndex(4, 3), new ItemIndex(3, 3), new ItemIndex(5, 5), new ItemIndex(0, 4), new ItemIndex(3, 5), new ItemIndex(1, 6), new ItemIndex(4, 2) })
+            new Level (new ItemIndex[] { new ItemIndex(5, 7), new ItemIndex(2, 3), new ItemIndex(1, 2), new ItemIndex(3, 6), new ItemIndex(4, 3), new ItemIndex(3, 3), new ItemIndex(5, 5), new ItemIndex(0, 4), new ItemIndex(3, 5), new ItemIndex(1, 6), new ItemIndex(6, 6) })
         },
         // Level 15
         new Level[] {
-            new Level (new ItemIndex[] { new ItemIndex(5, 5), new ItemIndex(2, 4), new ItemIndex(3, 7), new ItemIndex(1, 6), new ItemIndex(3, 0), new ItemIndex(4, 5), new ItemIndex(2, 7), new ItemIndex(1, 6), new ItemIndex(3, 5), new ItemIndex(4, 3), new ItemIndex(5, 2) })
+            new Level (new ItemIndex[] { new ItemIndex(5, 5), new ItemIndex(2, 4), new ItemIndex(3, 7), new ItemIndex(1, 6), new ItemIndex(3, 0), new ItemIndex(4, 5), new ItemIndex(2, 7), new ItemIndex(6, 1), new ItemIndex(3, 5), new ItemIndex(4, 3), new ItemIndex(5, 2) })
         },
     };
 

@@ -114,15 +114,18 @@ public class GameplayTests
     {
         using var session = new PlayerSession();
         session.Run("tap btnForward");
-        // Level 6 lists one of its tiles twice; touching it once is enough.
-        for (int level = 1; level <= 6; level++)
+        // Each level shows one more forward tile every two levels after the first few, each on a
+        // tile of its own, and none of them on a back tile.
+        int[] forwardTiles = { 3, 4, 5, 6, 6, 7, 7, 8, 8, 9, 9, 10, 10, 11 };
+        for (int level = 1; level <= 14; level++)
         {
             string screen = WaitForPattern(session);
             Assert.Equal(level.ToString(), Level(screen));
+            Assert.Equal(forwardTiles[level - 1], LabelCells(screen, ">").Count);
             session.Run("wait 3.1", Stroke(LabelCells(screen, ">")));
         }
         string last = WaitForPattern(session);
-        Assert.Equal("7", Level(last));
+        Assert.Equal("15", Level(last));
         string end = session.Run("wait 3.1", Stroke(LabelCells(last, ">").Append(LabelCells(last, "<")[0])), "show");
         Assert.Contains("MenuGameOver", PlayerSession.UI(end));
     }

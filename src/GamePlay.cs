@@ -448,7 +448,7 @@ public class GamePlay : MonoBehaviour
                 // The previous pattern's colour labels go too, or a reused tile shows its old colour.
                 ShowItem(levelDete[levelValue - 1].point, BoardItem.ShowType.REMOVE);
                 HideHowToColor();
-                wait = levelData[levelValue - 1].point.Length;
+                wait = levelDete[levelValue - 1].point.Length;
             }
             dataCurrent.Clear();
             foreach (ItemIndex item in levelDete[levelValue].point)

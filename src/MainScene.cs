@@ -93,7 +93,7 @@ public class MainScene : MonoBehaviour {
                 {
                     // A tap over a UI element is left to that element; a tap anywhere else on the
                     // game-over board restarts.
-                    if (!EventSystem.current.IsPointerOverGameObject(Input.GetTouch(0).fingerId))
+                    if (!EventSystem.current.IsPointerOverGameObject(Input.touchCount > 0 ? Input.GetTouch(0).fingerId : -1))
                     {                      
                         OnTouch_btnRetry();
                     }

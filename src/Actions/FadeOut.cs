@@ -7,9 +7,11 @@ namespace Actions
         private Material target;
         private float speed;
         private Color color;
+        private float time;
 
         public FadeOut(Material mat, float time)
         {
+            this.time = time;
             target = mat;
             color = target.color;
             // Speed is scaled by the starting alpha, so the fade lasts time seconds from any
@@ -31,7 +33,7 @@ namespace Actions
 
         public override BaseFunc.BaseAction Clone()
         {
-            return new FadeOut(target, 1 / speed);
+            return new FadeOut(target, time);
         }
     }
 

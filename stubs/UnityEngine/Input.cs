@@ -31,6 +31,9 @@ namespace UnityEngine
 
         public static bool GetKeyDown(KeyCode code) => key == code;
 
+        /// <summary>The one pointer counts as a touch on its press and release frames.</summary>
+        public static int touchCount => press || release ? 1 : 0;
+
         /// <summary>The one pointer is finger 0.</summary>
         public static Touch GetTouch(int index) => new Touch { fingerId = 0 };
 

@@ -179,13 +179,13 @@ public class GamePlay : MonoBehaviour
             hintText.text = StoreInfo.HintTotal.ToString();
         }
         LoadData();
-        // Starts at -1 so the first LevelUp or LevelUp2 lands on index 0 and skips the clearing of
+        // Starts at -1 so the first LevelUp or LevelUpColor lands on index 0 and skips the clearing of
         // a previous level.
         levelValue = -1;
         IsGameOver = false;
         IsDoneAllLevel = false;
         if (Config.gameMode == Config.GameMode.COLOR)
-        { LevelUp2(); }
+        { LevelUpColor(); }
         else { LevelUp(); }
     }
 
@@ -312,19 +312,19 @@ public class GamePlay : MonoBehaviour
     void HideHowToPlay()
     {
         if (txtHowToPlay.gameObject.activeSelf)
-            StartCoroutine(Run.Sequence(new ScaleTo(txtHowToPlay.transform, Vector3.zero, 0.1f), new Function(RemoveHowTo)));
+            StartCoroutine(Run.Sequence(new ScaleTo(txtHowToPlay.transform, Vector3.zero, 0.1f), new Function(RemoveHowToPlay)));
     }
 
     void HideHowToPlay2()
     {
         if (txtHowToPlay2.gameObject.activeSelf)
-            StartCoroutine(Run.Sequence(new ScaleTo(txtHowToPlay2.transform, Vector3.zero, 0.1f), new Function(RemoveHowTo2)));
+            StartCoroutine(Run.Sequence(new ScaleTo(txtHowToPlay2.transform, Vector3.zero, 0.1f), new Function(RemoveHowToPlay2)));
     }
 
-    void HideHowToPlay3()
+    void HideHowToNumber()
     {
         if (txtHowToNumber.gameObject.activeSelf)
-            StartCoroutine(Run.Sequence(new ScaleTo(txtHowToNumber.transform, Vector3.zero, 0.1f), new Function(RemoveHowTo3)));
+            StartCoroutine(Run.Sequence(new ScaleTo(txtHowToNumber.transform, Vector3.zero, 0.1f), new Function(RemoveHowToNumber)));
     }
 
     void HideHowToChar()
@@ -339,18 +339,18 @@ public class GamePlay : MonoBehaviour
             StartCoroutine(Run.Sequence(new ScaleTo(txtHowToColor.transform, Vector3.zero, 0.1f), new Function(RemoveHowToColor)));
     }
 
-    void RemoveHowTo()
+    void RemoveHowToPlay()
     {
         txtHowToPlay.gameObject.SetActive(false);
     }
 
-    void RemoveHowTo2()
+    void RemoveHowToPlay2()
     {
         txtHowToPlay2.gameObject.SetActive(false);
     }
 
 
-    void RemoveHowTo3()
+    void RemoveHowToNumber()
     {
         txtHowToNumber.gameObject.SetActive(false);
     }
@@ -422,7 +422,7 @@ public class GamePlay : MonoBehaviour
     /// COLOR mode levels. The four answer tiles at row 4, columns 0, 2, 5 and 7 and the previous
     /// pattern are cleared and the colour pool is emptied before the next pattern.
     /// </summary>
-    private void LevelUp2()
+    private void LevelUpColor()
     {
         hintBtnGold.SetActive(false);
         // COLOR mode never shows the normal hint button.
@@ -455,7 +455,7 @@ public class GamePlay : MonoBehaviour
             {
                 dataCurrent.Add(item);
             }
-            StartCoroutine(Run.Sequence(new DelayTime(0.2f + 0.1f * wait), new Function(ShowFirstToHide2)));
+            StartCoroutine(Run.Sequence(new DelayTime(0.2f + 0.1f * wait), new Function(ShowFirstToHideColor)));
 
         }
         else
@@ -529,7 +529,7 @@ public class GamePlay : MonoBehaviour
                 else
                 {
                     touching = false;
-                    // touchCount counts completed strokes in this level. LevelUp and LevelUp2
+                    // touchCount counts completed strokes in this level. LevelUp and LevelUpColor
                     // reset it to 0.
                     touchCount++;
                     switch (Config.gameMode)
@@ -541,10 +541,10 @@ public class GamePlay : MonoBehaviour
                             CheckTouchWithDataNumber(dataCurrent);
                             break;
                         case Config.GameMode.FORWARD:
-                            CheckTouchWithDataNumber2(dataCurrent);
+                            CheckTouchWithDataForward(dataCurrent);
                             break;
                         case Config.GameMode.COLOR:
-                            CheckTouchWithDataNumber3(dataCurrent);
+                            CheckTouchWithDataColor(dataCurrent);
                             break;
                         default:
                             break;
@@ -565,7 +565,7 @@ public class GamePlay : MonoBehaviour
                 lastTouch.col = -1;
                 HideHowToPlay();
                 HideHowToPlay2();
-                HideHowToPlay3();
+                HideHowToNumber();
                 HideHowToChar();
             }
         }
@@ -727,10 +727,10 @@ public class GamePlay : MonoBehaviour
         return true;
     }
 
-    private void CheckTouchWithDataNumber2(List<ItemIndex> listdata)
+    private void CheckTouchWithDataForward(List<ItemIndex> listdata)
     {
         List<ItemIndex> listWrong = new List<ItemIndex>();
-        if (ContainsNumber2(listPointTouching, listdata, ref listWrong))
+        if (ContainsForward(listPointTouching, listdata, ref listWrong))
         {
             LevelUp();
         }
@@ -752,7 +752,7 @@ public class GamePlay : MonoBehaviour
     /// Order is not checked here. Success needs every path tile touched and no tile of the second
     /// pattern touched. Touches on tiles in neither pattern are ignored.
     /// </summary>
-    bool ContainsNumber2(List<ItemIndex> listTouch, List<ItemIndex> listdata, ref List<ItemIndex> listWrong)
+    bool ContainsForward(List<ItemIndex> listTouch, List<ItemIndex> listdata, ref List<ItemIndex> listWrong)
     {
         List<ItemIndex> newList = listdata;
         for (int i = 0; i < listTouch.Count; i++)
@@ -791,12 +791,12 @@ public class GamePlay : MonoBehaviour
         return true;
     }
 
-    void CheckTouchWithDataNumber3(List<ItemIndex> listdata)
+    void CheckTouchWithDataColor(List<ItemIndex> listdata)
     {
         List<ItemIndex> listWrong = new List<ItemIndex>();
-        if (ContainsNumber3(listPointTouching, ref listWrong))
+        if (ContainsColor(listPointTouching, ref listWrong))
         {
-            LevelUp2();
+            LevelUpColor();
         }
         else
         {
@@ -815,7 +815,7 @@ public class GamePlay : MonoBehaviour
     /// Only the first touched tile is judged. p (0 to 3) says which of the row-4 tiles at columns
     /// 0, 2, 5 or 7 holds the answer colour.
     /// </summary>
-    bool ContainsNumber3(List<ItemIndex> listTouch, ref List<ItemIndex> listWrong)
+    bool ContainsColor(List<ItemIndex> listTouch, ref List<ItemIndex> listWrong)
     {
         for (int i = 0; i < listTouch.Count; i++)
         {
@@ -939,7 +939,7 @@ public class GamePlay : MonoBehaviour
     /// Picks the answer colour from eight fixed colours, then paints the pattern tiles with the
     /// remaining seven at random.
     /// </summary>
-    private void ShowFirstToHide2()
+    private void ShowFirstToHideColor()
     {
 
         List<Color> arraycolorOrginal = new List<Color>();

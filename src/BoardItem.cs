@@ -56,40 +56,40 @@ public class BoardItem : MonoBehaviour
     {
         get; private set;
     }
-    public string Kyhieu { get; private set; }
-    public Color mau { get; private set; }
+    public string Symbol { get; private set; }
+    public Color color { get; private set; }
 
     /// <summary>
     ///  text be hide, show when touch
     /// </summary>
     public void AddNumberText(int number)
     {
-        GameObject pool = PoolCtrl.Instance.GetObject(EntityType.Number);
-        pool.transform.SetParent(this.transform);
+        GameObject label = PoolCtrl.Instance.GetObject(EntityType.Number);
+        label.transform.SetParent(this.transform);
         // Vector3.back puts the text one unit toward the camera so it draws in front of the tile.
         // It stays hidden until SetNumberActive(true).
-        pool.transform.position = transform.position + Vector3.back;
-        pool.GetComponent<TextMesh>().text = number.ToString();
-        pool.SetActive(false);
+        label.transform.position = transform.position + Vector3.back;
+        label.GetComponent<TextMesh>().text = number.ToString();
+        label.SetActive(false);
         this.Number = number;
     }
-    public void AddStringText(string number)
+    public void AddStringText(string text)
     {
-        GameObject pool = PoolCtrl.Instance.GetObject(EntityType.Number);
-        pool.transform.SetParent(this.transform);
-        pool.transform.position = transform.position + Vector3.back;
-        pool.GetComponent<TextMesh>().text = number;
-        pool.SetActive(false);
-        this.Kyhieu = number;
+        GameObject label = PoolCtrl.Instance.GetObject(EntityType.Number);
+        label.transform.SetParent(this.transform);
+        label.transform.position = transform.position + Vector3.back;
+        label.GetComponent<TextMesh>().text = text;
+        label.SetActive(false);
+        this.Symbol = text;
     }
     public void AddColor(Color color)
     {
-        GameObject pool = PoolCtrl.Instance.GetObject(EntityType._Size);
-        pool.transform.SetParent(this.transform);
-        pool.transform.position = transform.position + Vector3.back;
-        pool.GetComponent<TextMesh>().color = color;
-        pool.SetActive(false);
-        this.mau = color;
+        GameObject label = PoolCtrl.Instance.GetObject(EntityType._Size);
+        label.transform.SetParent(this.transform);
+        label.transform.position = transform.position + Vector3.back;
+        label.GetComponent<TextMesh>().color = color;
+        label.SetActive(false);
+        this.color = color;
     }
 
     /// <summary>

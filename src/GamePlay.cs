@@ -23,9 +23,9 @@ public class GamePlay : MonoBehaviour
     private int levelValue;
     private Rect rectBoard;
     public int h;
-    private int p;
-    private List<Color> mangmau = new List<Color>();
-    private Color maudapan;
+    private int answerSlot;
+    private List<Color> decoyColors = new List<Color>();
+    private Color answerColor;
     private bool touching, retouch;
     private int touchCount;
     private ItemIndex lastTouch;
@@ -179,8 +179,8 @@ public class GamePlay : MonoBehaviour
             hintText.text = StoreInfo.HintTotal.ToString();
         }
         LoadData();
-        // Starts at -1 so the first LevelUp or LevelUpColor lands on index 0 and skips the clearing of
-        // a previous level.
+        // Starts at -1 so the first LevelUp or LevelUpColor lands on index 0 and skips the clearing
+        // of a previous level.
         levelValue = -1;
         IsGameOver = false;
         IsDoneAllLevel = false;
@@ -436,7 +436,7 @@ public class GamePlay : MonoBehaviour
             if (levelValue > 0)
             {
                 GameSound.PlayAudio(SoundManager.Instance.levelup);
-                mangmau.Clear();
+                decoyColors.Clear();
                 listBoardItem[4, 0].ShowItem(BoardItem.ShowType.REMOVE);
                 listBoardItem[4, 2].ShowItem(BoardItem.ShowType.REMOVE);
                 listBoardItem[4, 5].ShowItem(BoardItem.ShowType.REMOVE);
@@ -812,15 +812,15 @@ public class GamePlay : MonoBehaviour
     }
 
     /// <summary>
-    /// Only the first touched tile is judged. p (0 to 3) says which of the row-4 tiles at columns
-    /// 0, 2, 5 or 7 holds the answer colour.
+    /// Only the first touched tile is judged. answerSlot (0 to 3) says which of the row-4 tiles at
+    /// columns 0, 2, 5 or 7 holds the answer colour.
     /// </summary>
     bool ContainsColor(List<ItemIndex> listTouch, ref List<ItemIndex> listWrong)
     {
         for (int i = 0; i < listTouch.Count; i++)
         {
             ItemIndex touch = listTouch[i];
-            switch (p)
+            switch (answerSlot)
             {
                 case 0:
                     if (touch.col == 0 && touch.row == 4)
@@ -942,89 +942,89 @@ public class GamePlay : MonoBehaviour
     private void ShowFirstToHideColor()
     {
 
-        List<Color> arraycolorOrginal = new List<Color>();
-        arraycolorOrginal.Clear();
-        arraycolorOrginal.Add(Color.black);
-        arraycolorOrginal.Add(Color.blue);
-        arraycolorOrginal.Add(Color.cyan);
-        arraycolorOrginal.Add(Color.gray);
-        arraycolorOrginal.Add(Color.green);
-        arraycolorOrginal.Add(Color.magenta);
-        arraycolorOrginal.Add(Color.red);
-        arraycolorOrginal.Add(Color.yellow);
-        mangmau.Clear();
+        List<Color> colors = new List<Color>();
+        colors.Clear();
+        colors.Add(Color.black);
+        colors.Add(Color.blue);
+        colors.Add(Color.cyan);
+        colors.Add(Color.gray);
+        colors.Add(Color.green);
+        colors.Add(Color.magenta);
+        colors.Add(Color.red);
+        colors.Add(Color.yellow);
+        decoyColors.Clear();
 
-        int mauRandomIndex = Random.Range(0, arraycolorOrginal.Count);
-        maudapan = arraycolorOrginal[mauRandomIndex];
+        int answerIndex = Random.Range(0, colors.Count);
+        answerColor = colors[answerIndex];
         // The answer colour is removed before the pattern is painted, so no pattern tile ever
         // shows it.
-        arraycolorOrginal.Remove(arraycolorOrginal[mauRandomIndex]);
+        colors.Remove(colors[answerIndex]);
 
         ItemIndex[] point2 = levelDete[levelValue].point;
         for (int i = 0; i < point2.Length; i++)
         {
             BoardItem item = listBoardItem[point2[i].row, point2[i].col];
-            int RandomColorIndex = Random.Range(0, arraycolorOrginal.Count);
+            int colorIndex = Random.Range(0, colors.Count);
             item.matTouch.color = Color.clear;
-            item.AddColor(arraycolorOrginal[RandomColorIndex]);
-            // mangmau keeps each decoy colour that was shown, once. The wrong choices in HamChay
-            // are drawn from it.
-            if (!mangmau.Contains(arraycolorOrginal[RandomColorIndex]))
-            { mangmau.Add(arraycolorOrginal[RandomColorIndex]); }
+            item.AddColor(colors[colorIndex]);
+            // decoyColors keeps each decoy colour that was shown, once. The wrong choices in
+            // ShowChoices are drawn from it.
+            if (!decoyColors.Contains(colors[colorIndex]))
+            { decoyColors.Add(colors[colorIndex]); }
             item.ShowItem(BoardItem.ShowType.DATA);
             item.WaitToHide(4.0f);
         }
-        StartCoroutine(hiendapan());
+        StartCoroutine(ShowChoicesLater());
     }
 
-    IEnumerator hiendapan()
+    IEnumerator ShowChoicesLater()
     {
         // Matches the 4 s WaitToHide above, so the choices appear once the pattern is hidden.
         yield return new WaitForSeconds(4.0f);
-        HamChay();
+        ShowChoices();
 
     }
 
 
-    void HamChay()
+    void ShowChoices()
     {
-        Color mauNgauNhien1 = MauNgauNhien();
-        Color mauNgauNhien2 = MauNgauNhien();
-        Color mauNgauNhien3 = MauNgauNhien();
+        Color decoyColor1 = RandomDecoyColor();
+        Color decoyColor2 = RandomDecoyColor();
+        Color decoyColor3 = RandomDecoyColor();
 
-        // Random.Range with integers excludes the upper bound, so p is 0, 1, 2 or 3. This is the
-        // column slot of the correct colour.
-        p = Random.Range(0, 4);
+        // Random.Range with integers excludes the upper bound, so answerSlot is 0, 1, 2 or 3. This
+        // is the column slot of the correct colour.
+        answerSlot = Random.Range(0, 4);
         ShowHowToColor();
 
-        if (p==0)
+        if (answerSlot==0)
         {
-            listBoardItem[4, 0].AddColor(maudapan);
-            listBoardItem[4, 2].AddColor(mauNgauNhien1);
-            listBoardItem[4, 5].AddColor(mauNgauNhien2);
-            listBoardItem[4, 7].AddColor(mauNgauNhien3);
+            listBoardItem[4, 0].AddColor(answerColor);
+            listBoardItem[4, 2].AddColor(decoyColor1);
+            listBoardItem[4, 5].AddColor(decoyColor2);
+            listBoardItem[4, 7].AddColor(decoyColor3);
             
                 }
-        else if (p == 1)
+        else if (answerSlot == 1)
         {
-            listBoardItem[4, 0].AddColor(mauNgauNhien1);
-            listBoardItem[4, 2].AddColor(maudapan);
-            listBoardItem[4, 5].AddColor(mauNgauNhien2);
-            listBoardItem[4, 7].AddColor(mauNgauNhien3);
+            listBoardItem[4, 0].AddColor(decoyColor1);
+            listBoardItem[4, 2].AddColor(answerColor);
+            listBoardItem[4, 5].AddColor(decoyColor2);
+            listBoardItem[4, 7].AddColor(decoyColor3);
         }
-        else if (p == 2)
+        else if (answerSlot == 2)
         {
-            listBoardItem[4, 0].AddColor(mauNgauNhien1);
-            listBoardItem[4, 2].AddColor(mauNgauNhien2);
-            listBoardItem[4, 5].AddColor(maudapan);
-            listBoardItem[4, 7].AddColor(mauNgauNhien3);
+            listBoardItem[4, 0].AddColor(decoyColor1);
+            listBoardItem[4, 2].AddColor(decoyColor2);
+            listBoardItem[4, 5].AddColor(answerColor);
+            listBoardItem[4, 7].AddColor(decoyColor3);
         }
-        else if (p == 3)
+        else if (answerSlot == 3)
         {
-            listBoardItem[4, 0].AddColor(mauNgauNhien1);
-            listBoardItem[4, 2].AddColor(mauNgauNhien2);
-            listBoardItem[4, 5].AddColor(mauNgauNhien3);
-            listBoardItem[4, 7].AddColor(maudapan);
+            listBoardItem[4, 0].AddColor(decoyColor1);
+            listBoardItem[4, 2].AddColor(decoyColor2);
+            listBoardItem[4, 5].AddColor(decoyColor3);
+            listBoardItem[4, 7].AddColor(answerColor);
         }
         listBoardItem[4, 0].ShowItem(BoardItem.ShowType.DATA);
         listBoardItem[4, 2].ShowItem(BoardItem.ShowType.DATA);
@@ -1034,13 +1034,13 @@ public class GamePlay : MonoBehaviour
 
     /// <summary>
     /// Draws a shown decoy colour at random. Repeats are allowed, so two wrong choices can match.
-    /// mangmau must not be empty, which means the level needs at least one pattern tile.
+    /// decoyColors must not be empty, which means the level needs at least one pattern tile.
     /// </summary>
-    private Color MauNgauNhien()
+    private Color RandomDecoyColor()
     {
-        int randomIndex = mangmau.Count;
+        int randomIndex = decoyColors.Count;
         int randomRan = Random.Range(0, randomIndex);
-        return mangmau[randomRan];
+        return decoyColors[randomRan];
     }
 
     private void ShowItem(ItemIndex[] data, BoardItem.ShowType showtype)

@@ -16,7 +16,7 @@ public class GamePlay : MonoBehaviour
     public Text txtHowToPlay, txtHowToPlay2, txtHowToColor, txtHowToChar, txtHowToNumber;
 
     private LevelData.Level[] levelData;
-    private LevelDete.Level[] levelDete;
+    private SecondLevelData.Level[] secondLevelData;
     private List<ItemIndex> dataCurrent = new List<ItemIndex>();
     private BoardItem[,] listBoardItem = new BoardItem[8, 8];
     private List<ItemIndex> listPointTouching = new List<ItemIndex>();
@@ -127,7 +127,7 @@ public class GamePlay : MonoBehaviour
     private void LoadData()
     {
         List<LevelData.Level[]> levels = new LevelData().levelLine;
-        List<LevelDete.Level[]> levelsDate = new LevelDete().levelLene;
+        List<SecondLevelData.Level[]> secondLevels = new SecondLevelData().levelBack;
         switch (Config.gameMode)
         {
             case Config.GameMode.LINE:
@@ -139,15 +139,15 @@ public class GamePlay : MonoBehaviour
                 ShowHowToNumber();
                 break;
             case Config.GameMode.FORWARD:
-                levels = new LevelData().levelLines;
-                levelsDate = new LevelDete().levelLene;
-                // h == 1 turns on the second pattern (levelDete): it is loaded here, shown and
-                // cleared with each level, and gives the longer 3 s display.
+                levels = new LevelData().levelForward;
+                secondLevels = new SecondLevelData().levelBack;
+                // h == 1 turns on the second pattern (secondLevelData): it is loaded here, shown
+                // and cleared with each level, and gives the longer 3 s display.
                 h = 1;
                 ShowHowToChar();
                 break;
             case Config.GameMode.COLOR:
-                levelsDate = new LevelDete().levelColor;
+                secondLevels = new SecondLevelData().levelColor;
                 h = 1;
                 break;
             default:
@@ -159,13 +159,14 @@ public class GamePlay : MonoBehaviour
         {
             levelData[i] = levels[i][UMathsRan.Num(0, levels[i].Length - 1)];
         }
-        // levelDete is filled only when h == 1. Code that reads levelDete must check h first.
+        // secondLevelData is filled only when h == 1. Code that reads secondLevelData must check h
+        // first.
         if (h == 1)
         {
-            levelDete = new LevelDete.Level[levelsDate.Count];
-            for (int i = 0; i < levelsDate.Count; i++)
+            secondLevelData = new SecondLevelData.Level[secondLevels.Count];
+            for (int i = 0; i < secondLevels.Count; i++)
             {
-                levelDete[i] = levelsDate[i][UMathsRan.Num(0, levelsDate[i].Length - 1)];
+                secondLevelData[i] = secondLevels[i][UMathsRan.Num(0, secondLevels[i].Length - 1)];
             }
         }
     }
@@ -385,7 +386,7 @@ public class GamePlay : MonoBehaviour
                 ShowItem(listPointTouching, BoardItem.ShowType.REMOVE);
                 if (h == 1)
                 {
-                    ShowItem(levelDete[levelValue - 1].point, BoardItem.ShowType.REMOVE);
+                    ShowItem(secondLevelData[levelValue - 1].point, BoardItem.ShowType.REMOVE);
                 }
                 // The delay grows with the number of tiles being cleared. Five pattern tiles plus
                 // five touched tiles give 0.2 + 0.1 * 10 = 1.2 s before the next pattern shows.
@@ -429,7 +430,7 @@ public class GamePlay : MonoBehaviour
         hintBtn.SetActive(false);
         touchCount = 0;
         levelValue++;
-        if (levelValue < levelDete.Length)
+        if (levelValue < secondLevelData.Length)
         {
             levelText.text = (levelValue + 1).ToString();
             int wait = 1;
@@ -446,12 +447,12 @@ public class GamePlay : MonoBehaviour
                 listBoardItem[4, 5].WaitToHide(.1f);
                 listBoardItem[4, 7].WaitToHide(.1f);
                 // The previous pattern's colour labels go too, or a reused tile shows its old colour.
-                ShowItem(levelDete[levelValue - 1].point, BoardItem.ShowType.REMOVE);
+                ShowItem(secondLevelData[levelValue - 1].point, BoardItem.ShowType.REMOVE);
                 HideHowToColor();
-                wait = levelDete[levelValue - 1].point.Length;
+                wait = secondLevelData[levelValue - 1].point.Length;
             }
             dataCurrent.Clear();
-            foreach (ItemIndex item in levelDete[levelValue].point)
+            foreach (ItemIndex item in secondLevelData[levelValue].point)
             {
                 dataCurrent.Add(item);
             }
@@ -760,7 +761,7 @@ public class GamePlay : MonoBehaviour
             ItemIndex touch = listTouch[i];
             // The second pattern holds the '<' tiles shown beside the path. Touching any of them
             // makes the answer wrong.
-            foreach (ItemIndex data in levelDete[levelValue].point)
+            foreach (ItemIndex data in secondLevelData[levelValue].point)
             {
                 if (touch.row == data.row && touch.col == data.col)
                 {
@@ -917,7 +918,7 @@ public class GamePlay : MonoBehaviour
 
         if (h == 1)
         {
-            ItemIndex[] point2 = levelDete[levelValue].point;
+            ItemIndex[] point2 = secondLevelData[levelValue].point;
             for (int i = 0; i < point2.Length; i++)
             {
                 BoardItem item = listBoardItem[point2[i].row, point2[i].col];
@@ -960,7 +961,7 @@ public class GamePlay : MonoBehaviour
         // shows it.
         colors.Remove(colors[answerIndex]);
 
-        ItemIndex[] point2 = levelDete[levelValue].point;
+        ItemIndex[] point2 = secondLevelData[levelValue].point;
         for (int i = 0; i < point2.Length; i++)
         {
             BoardItem item = listBoardItem[point2[i].row, point2[i].col];

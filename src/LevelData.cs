@@ -400,13 +400,13 @@ public class LevelData
         },
     };
     /// <summary>
-    /// Stages for the multi-line mode. Each stage holds exactly one variant, so only index 0 is
-    /// valid within a stage. levelLines[k][1] throws IndexOutOfRangeException for every k. There
-    /// are 15 stages. The point count rises by one every two stages after the first few: 3, 4, 5,
-    /// 6, 6, 7, 7, 8, 8, 9, 9, 10, 10, 11, 11. Stage count matches levelNumber (15) but not
-    /// levelLine (25), so a stage index valid for levelLine can be out of range here.
+    /// Stages for the FORWARD paths. Each stage holds exactly one variant, so only index 0 is valid
+    /// within a stage. levelForward[k][1] throws IndexOutOfRangeException for every k. There are 15
+    /// stages. The point count rises by one every two stages after the first few: 3, 4, 5, 6, 6, 7,
+    /// 7, 8, 8, 9, 9, 10, 10, 11, 11. Stage count matches levelNumber (15) but not levelLine (25),
+    /// so a stage index valid for levelLine can be out of range here.
     /// </summary>
-    public List<Level[]> levelLines = new List<Level[]>() {
+    public List<Level[]> levelForward = new List<Level[]>() {
         // Level 1
         new Level[] {
             new Level (new ItemIndex[] { new ItemIndex(1, 3), new ItemIndex(6, 4), new ItemIndex(0, 7) })

@@ -1,14 +1,14 @@
 using System.Collections.Generic;
 
 /// <summary>
-/// Holds the fixed stage layouts for the two modes as field initializers, so every new LevelDete
-/// builds its own fresh copy of both lists. Nothing here is read from disk or from the network;
-/// adding, removing or reordering a stage means editing this file and rebuilding. Because the lists
-/// and the arrays inside them are public and mutable, any code holding an instance can change a
-/// layout at runtime, and that change stays visible to every other reader of that same instance
-/// until a new instance is created.
+/// Holds the fixed stage layouts for the two modes as field initializers, so every new
+/// SecondLevelData builds its own fresh copy of both lists. Nothing here is read from disk or from
+/// the network; adding, removing or reordering a stage means editing this file and rebuilding.
+/// Because the lists and the arrays inside them are public and mutable, any code holding an
+/// instance can change a layout at runtime, and that change stays visible to every other reader of
+/// that same instance until a new instance is created.
 /// </summary>
-public class LevelDete    
+public class SecondLevelData    
 {
     public List<Level[]> levelColor = new List<Level[]>()
     {
@@ -517,19 +517,19 @@ public class LevelDete
     };
 
     /// <summary>
-    /// Stage list for the lene set, 15 stages, built the same way as levelColor: one Level per
-    /// array element, found by list position alone. Layouts here are smaller. The first stage has 2
-    /// pieces, and the count grows one at a time in steps of three or four stages: 2, then three
-    /// stages of 3, four of 4, four of 5 and three of 6. The last stage, levelLene[14][0],
-    /// therefore has 6 points. Coordinates again stay within 0 to 7 on both axes. Several
-    /// initializers end with a trailing comma before the closing brace, which C# accepts in array
-    /// initializers and which adds no empty element, so the counts above are exact. Both lists are
-    /// independent: a stage number in one set says nothing about the same number in the other, and
-    /// their lengths differ (25 against 15), so an index that is valid for levelColor can be out of
-    /// range here. A caller that shares one counter across both sets must bound-check against the
-    /// length of the list it actually reads.
+    /// Stage list for the FORWARD back tiles, 15 stages, built the same way as levelColor: one
+    /// Level per array element, found by list position alone. Layouts here are smaller. The first
+    /// stage has 2 pieces, and the count grows one at a time in steps of three or four stages: 2,
+    /// then three stages of 3, four of 4, four of 5 and three of 6. The last stage,
+    /// levelBack[14][0], therefore has 6 points. Coordinates again stay within 0 to 7 on both axes.
+    /// Several initializers end with a trailing comma before the closing brace, which C# accepts in
+    /// array initializers and which adds no empty element, so the counts above are exact. Both
+    /// lists are independent: a stage number in one set says nothing about the same number in the
+    /// other, and their lengths differ (25 against 15), so an index that is valid for levelColor
+    /// can be out of range here. A caller that shares one counter across both sets must bound-check
+    /// against the length of the list it actually reads.
     /// </summary>
-    public List<Level[]> levelLene = new List<Level[]>()
+    public List<Level[]> levelBack = new List<Level[]>()
     {
         new Level[]
         {
@@ -720,8 +720,9 @@ public class LevelDete
 
     /// <summary>
     /// One stage layout: the ordered list of grid positions for its pieces. It is nested inside
-    /// LevelDete, so outside code names it as LevelDete.Level. The class has no other state, so two
-    /// Level objects with the same points are still distinct references and do not compare equal.
+    /// SecondLevelData, so outside code names it as SecondLevelData.Level. The class has no other
+    /// state, so two Level objects with the same points are still distinct references and do not
+    /// compare equal.
     /// </summary>
     public class Level
     {

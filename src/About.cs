@@ -43,12 +43,11 @@ public class About : MonoBehaviour {
 		IEnumerator ShowAnimate() {
 				float t = 0.5f;
 				yield return new WaitForSeconds (t);
-				Vector3 aboutPos = restPos;
 				// Drop the text 100 units below the saved position; MoveTo then slides it back up
 				// over the same 0.5 seconds.
 				aboutText.transform.position += Vector3.down * 100.0f;
 				aboutText.transform.localScale = Vector3.one;
-				StartCoroutine (Actions.Run.RunAction (new Actions.MoveTo (aboutText.transform, aboutPos, t)));
+				StartCoroutine (Actions.Run.RunAction (new Actions.MoveTo (aboutText.transform, restPos, t)));
 		}
 
 		public void Hide() {

@@ -218,7 +218,7 @@ public class GamePlay : MonoBehaviour
             // levelValue 7 to 10 (levels 8 to 11 on screen) reveal the first seven tiles, and
             // above 10 the first ten. The point arrays for those levels need at least that many
             // entries. Lower levels reveal only the first and last tile.
-            if ((levelValue > 6) && (levelValue < 10 + 1))
+            if (levelValue > 6 && levelValue <= 10)
             {
                 ShowItem(new List<ItemIndex>() {
                     levelData[levelValue].point[0],
@@ -274,35 +274,35 @@ public class GamePlay : MonoBehaviour
     {
         txtHowToPlay.gameObject.SetActive(true);
         // Starts flat with zero width and full height, then grows to full size over 0.1 s.
-        txtHowToPlay.transform.localScale = Vector3.zero + Vector3.up;
+        txtHowToPlay.transform.localScale = Vector3.up;
         StartCoroutine(Run.RunAction(new ScaleTo(txtHowToPlay.transform, Vector3.one, 0.1f)));
     }
 
     void ShowHowToPlay2()
     {
         txtHowToPlay2.gameObject.SetActive(true);
-        txtHowToPlay2.transform.localScale = Vector3.zero + Vector3.up;
+        txtHowToPlay2.transform.localScale = Vector3.up;
         StartCoroutine(Run.RunAction(new ScaleTo(txtHowToPlay2.transform, Vector3.one, 0.1f)));
     }
 
     void ShowHowToNumber()
     {
         txtHowToNumber.gameObject.SetActive(true);
-        txtHowToNumber.transform.localScale = Vector3.zero + Vector3.up;
+        txtHowToNumber.transform.localScale = Vector3.up;
         StartCoroutine(Run.RunAction(new ScaleTo(txtHowToNumber.transform, Vector3.one, 0.1f)));
     }
 
     void ShowHowToChar()
     {
         txtHowToChar.gameObject.SetActive(true);
-        txtHowToChar.transform.localScale = Vector3.zero + Vector3.up;
+        txtHowToChar.transform.localScale = Vector3.up;
         StartCoroutine(Run.RunAction(new ScaleTo(txtHowToChar.transform, Vector3.one, 0.1f)));
     }
 
     void ShowHowToColor()
     {
         txtHowToColor.gameObject.SetActive(true);
-        txtHowToColor.transform.localScale = Vector3.zero + Vector3.up;
+        txtHowToColor.transform.localScale = Vector3.up;
         StartCoroutine(Run.RunAction(new ScaleTo(txtHowToColor.transform, Vector3.one, 0.1f)));
     }
 
@@ -665,18 +665,17 @@ public class GamePlay : MonoBehaviour
     }
 
     /// <summary>
-    /// Passes only when the touches follow the tiles in rising Number order. newList is the same
-    /// list as listdata, so each matched tile is removed from the caller's list, and whatever is
-    /// left afterwards is what the caller shows as MISS.
+    /// Passes only when the touches follow the tiles in rising Number order. Each matched tile is
+    /// removed from the caller's list, and whatever is left afterwards is what the caller shows as
+    /// MISS.
     /// </summary>
     bool ContainsNumber(List<ItemIndex> listTouch, List<ItemIndex> listdata, ref List<ItemIndex> listWrong)
     {
-        List<ItemIndex> newList = listdata;
         int maxValue = 0;
         for (int i = 0; i < listTouch.Count; i++)
         {
             // Once all data tiles are used up, every remaining touch counts as wrong.
-            if (newList.Count == 0)
+            if (listdata.Count == 0)
             {
                 for (int j = i; j < listTouch.Count; j++)
                 {
@@ -685,9 +684,9 @@ public class GamePlay : MonoBehaviour
                 return false;
             }
             ItemIndex touch = listTouch[i];
-            for (int j = 0; j < newList.Count; j++)
+            for (int j = 0; j < listdata.Count; j++)
             {
-                ItemIndex data = newList[j];
+                ItemIndex data = listdata[j];
                 bool skip = false;
                 // If the first touch is not the first data tile, every touch before the one that
                 // matches it is marked wrong, and that data tile is not consumed in this pass.
@@ -715,7 +714,7 @@ public class GamePlay : MonoBehaviour
                         if (touch.row == data.row && touch.col == data.col)
                         {
                             maxValue = listBoardItem[data.row, data.col].Number;
-                            newList.RemoveAt(j);
+                            listdata.RemoveAt(j);
                             break;
                         }
                     }
@@ -755,7 +754,6 @@ public class GamePlay : MonoBehaviour
     /// </summary>
     bool ContainsForward(List<ItemIndex> listTouch, List<ItemIndex> listdata, ref List<ItemIndex> listWrong)
     {
-        List<ItemIndex> newList = listdata;
         for (int i = 0; i < listTouch.Count; i++)
         {
             ItemIndex touch = listTouch[i];
@@ -769,20 +767,14 @@ public class GamePlay : MonoBehaviour
                     break;
                 }
             }
-            // newList is the same list as listdata, so matched path tiles are removed from the
-            // caller's list.
-            for (int j = 0; j < newList.Count; j++)
+            // Matched path tiles are removed from the caller's list.
+            for (int j = 0; j < listdata.Count; j++)
             {
-                ItemIndex data = newList[j];
-                bool skip = false;
-                if (!skip)
+                ItemIndex data = listdata[j];
+                if (touch.row == data.row && touch.col == data.col)
                 {
-                    if (touch.row == data.row && touch.col == data.col)
-                    {
-
-                        newList.RemoveAt(j);
-                        break;
-                    }
+                    listdata.RemoveAt(j);
+                    break;
                 }
             }
         }
@@ -875,7 +867,7 @@ public class GamePlay : MonoBehaviour
             for (int j = 0; j < 8; j++)
             {
                 spawnPointItem.x = j + 0.5f;
-                GameObject itemObj = Instantiate(boardItem) as GameObject;
+                GameObject itemObj = Instantiate(boardItem);
                 itemObj.transform.position = spawnPointItem;
                 // The tile keeps its own row and column, which CheckTouch reads back as
                 // boardItem.index.
@@ -1039,9 +1031,7 @@ public class GamePlay : MonoBehaviour
     /// </summary>
     private Color RandomDecoyColor()
     {
-        int randomIndex = decoyColors.Count;
-        int randomRan = Random.Range(0, randomIndex);
-        return decoyColors[randomRan];
+        return decoyColors[Random.Range(0, decoyColors.Count)];
     }
 
     private void ShowItem(ItemIndex[] data, BoardItem.ShowType showtype)

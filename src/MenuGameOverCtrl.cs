@@ -81,7 +81,7 @@ public class MenuGameOverCtrl : MonoBehaviour {
 		StartCoroutine (Actions.Run.RunAction (new Actions.MoveTo (bottomPanel.transform, bottomPos, t)));
 		yield return new WaitForSeconds (t);
 		StartCoroutine (Actions.Run.RunAction (new Actions.ScaleTo (taptoreplay.transform, Vector3.one, t)));
-		if (doneAllLevel == true) {
+		if (doneAllLevel) {
 			ShowDoneLevel();
 		}
 	}

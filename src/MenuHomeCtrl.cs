@@ -56,7 +56,7 @@ public class MenuHomeCtrl : MonoBehaviour {
 	}
 
 	void UpdateSoundBtn(){
-		if (GameSound.SoundEnable == true) {
+		if (GameSound.SoundEnable) {
 			btnSound.sprite = sSoundOn;
 			GameSound.ResumeAudio(SoundManager.Instance.homemusic);
 		} else {

@@ -30,7 +30,7 @@ public class GameObjectPool
     void CreateAvaiableObject()
     {
         // Spawns inactive at the origin with the prefab's rotation. GetObject activates it.
-        GameObject newObj = GameObject.Instantiate(prefObj, Vector3.zero, prefObj.transform.rotation) as GameObject;
+        GameObject newObj = GameObject.Instantiate(prefObj, Vector3.zero, prefObj.transform.rotation);
         newObj.SetActive(false);
 
         // Tags the instance with its type so PoolDict.ReleaseObject can find the owning pool from

@@ -6,7 +6,7 @@ public class UMathsRan
         public static bool Flag()
         {
                 // Range(0, 99) returns 0 to 98, so true comes up 50 times in 99.
-                return Random.Range(0, 99) < 50 ? true : false;
+                return Random.Range(0, 99) < 50;
         }
 
         public static bool InList(int[] list, int num) {

@@ -36,7 +36,7 @@ namespace Actions
         public override bool IsDone()
         {
             // With fallForever the action never reports done and keeps adding Jump3D steps.
-            return fallForever ? false : jump.IsDone();
+            return !fallForever && jump.IsDone();
         }
 
         public override void Step()

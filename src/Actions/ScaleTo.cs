@@ -34,7 +34,7 @@ namespace Actions
         {
             // Clamped at time so the last frame lands exactly on the target scale.
             elapsed = Mathf.Min(elapsed + Time.deltaTime, time);
-            target.localScale = scaleOrigin + (speed) * elapsed;
+            target.localScale = scaleOrigin + speed * elapsed;
         }
     }
 }

@@ -18,7 +18,7 @@ public class GamePlay : MonoBehaviour
     private LevelData.Level[] levelData;
     private SecondLevelData.Level[] secondLevelData;
     private List<ItemIndex> dataCurrent = new List<ItemIndex>();
-    private BoardItem[,] listBoardItem = new BoardItem[8, 8];
+    private BoardItem[,] listBoardItem = new BoardItem[Config.BOARD_ROW, Config.BOARD_COL];
     private List<ItemIndex> listPointTouching = new List<ItemIndex>();
     private int levelValue;
     private Rect rectBoard;
@@ -39,12 +39,12 @@ public class GamePlay : MonoBehaviour
 
     void OnEnable()
     {
-        EventManager.StartListening("ON_CHANGE_THEME", OnChangeTheme);
+        EventManager.StartListening(EventManager.ON_CHANGE_THEME, OnChangeTheme);
     }
 
     void OnDisable()
     {
-        EventManager.StopListening("ON_CHANGE_THEME", OnChangeTheme);
+        EventManager.StopListening(EventManager.ON_CHANGE_THEME, OnChangeTheme);
     }
 
     void OnChangeTheme(EventManager.EventParams param)
@@ -67,9 +67,9 @@ public class GamePlay : MonoBehaviour
             // The board colour goes to both the background material and the renderer's own
             // material.
             case ItemShopCtrl.ItemType.BOARD:
-                for (int i = 0; i < 8; i++)
+                for (int i = 0; i < Config.BOARD_ROW; i++)
                 {
-                    for (int j = 0; j < 8; j++)
+                    for (int j = 0; j < Config.BOARD_COL; j++)
                     {
                         listBoardItem[i, j].matBackground.color = color;
                         listBoardItem[i, j].GetComponent<Renderer>().material.color = color;
@@ -77,9 +77,9 @@ public class GamePlay : MonoBehaviour
                 }
                 break;
             case ItemShopCtrl.ItemType.STYLE:
-                for (int i = 0; i < 8; i++)
+                for (int i = 0; i < Config.BOARD_ROW; i++)
                 {
-                    for (int j = 0; j < 8; j++)
+                    for (int j = 0; j < Config.BOARD_COL; j++)
                     {
                         listBoardItem[i, j].GetComponent<Renderer>().material.SetTexture("_MainTex", tex);
                         listBoardItem[i, j].SetTexture(tex);
@@ -89,9 +89,9 @@ public class GamePlay : MonoBehaviour
 
             // Touch and data materials get the same colour, so touched and shown tiles look alike.
             case ItemShopCtrl.ItemType.TOUCH:
-                for (int i = 0; i < 8; i++)
+                for (int i = 0; i < Config.BOARD_ROW; i++)
                 {
-                    for (int j = 0; j < 8; j++)
+                    for (int j = 0; j < Config.BOARD_COL; j++)
                     {
                         listBoardItem[i, j].matTouch.color = color;
                         listBoardItem[i, j].matData.color = color;
@@ -486,9 +486,9 @@ public class GamePlay : MonoBehaviour
 
         if (touching)
         {
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < Config.BOARD_ROW; i++)
             {
-                for (int j = 0; j < 8; j++)
+                for (int j = 0; j < Config.BOARD_COL; j++)
                 {
                     BoardItem boardItem = listBoardItem[i, j];
                     if (boardItem.rectTransform.Contains(touch))
@@ -605,7 +605,7 @@ public class GamePlay : MonoBehaviour
         {
             // From level index 5 on, a first stroke that leaves tiles unmatched returns without
             // ending the game. Its leftovers in both lists carry into the second stroke.
-            if (levelValue > 4 && touchCount < 2)
+            if (levelValue > 4 && touchCount < Config.TOUCH_COUNT_MAX)
                 return;
             for (int i = 0; i < listPointTouching.Count; i++)
             {
@@ -793,7 +793,7 @@ public class GamePlay : MonoBehaviour
         }
         else
         {
-            if (levelValue > 500 && touchCount < 2)
+            if (levelValue > 500 && touchCount < Config.TOUCH_COUNT_MAX)
             {
                 HideHowToColor();
                 GameOver();
@@ -859,12 +859,12 @@ public class GamePlay : MonoBehaviour
     void CreateBoard()
     {
         Vector3 spawnPointItem = new Vector3(0.5f, 0.5f, 0);
-        for (int i = 0; i < 8; i++)
+        for (int i = 0; i < Config.BOARD_ROW; i++)
         {
             // Row i sits at y = i + 0.5 and column j at x = j + 0.5. Tile [0,0] is centred at
             // (0.5, 0.5), and the eight-by-eight grid covers 0 to 8 world units on both axes.
             spawnPointItem.y = i + 0.5f;
-            for (int j = 0; j < 8; j++)
+            for (int j = 0; j < Config.BOARD_COL; j++)
             {
                 spawnPointItem.x = j + 0.5f;
                 GameObject itemObj = Instantiate(boardItem);
@@ -904,7 +904,7 @@ public class GamePlay : MonoBehaviour
             }
             else
             {
-                item.WaitToHide(1.5f);
+                item.WaitToHide(Config.DATA_SHOW_TIME);
             }
         }
 

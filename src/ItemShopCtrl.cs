@@ -176,7 +176,7 @@ public class ItemShopCtrl : MonoBehaviour {
 
 
 			// Listeners get the tile's own Image colour and sprite texture as the new theme.
-			EventManager.TriggerEvent("ON_CHANGE_THEME", new EventChangeTheme(itemType, color, texture));
+			EventManager.TriggerEvent(EventManager.ON_CHANGE_THEME, new EventChangeTheme(itemType, color, texture));
 		}
 		else
 		{
